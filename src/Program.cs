@@ -1,0 +1,48 @@
+using System;
+using dravera.org;
+namespace banner
+{
+    [Application(HelpOptions=new string[]{"h"}, OptionPrefixes=new char[]{'-'}, ThrowParsingExceptions=false)]
+    [Option("BannerText", IsAnonymous=true, ShortDescription="Banner Text", 
+                LongDescription="The text to display in the banner", 
+                ValuePresence=OptionAttributeValuePresence.Required,
+                IsOptional=false)]
+    [Option("c", IsAnonymous=false, ShortDescription="The character used to create the banner", 
+                LongDescription="The character used to create the banner", 
+                ValuePresence=OptionAttributeValuePresence.Optional,
+                IsOptional=true)]
+    [Option("i", IsAnonymous=false, ShortDescription="Display banner in italic", 
+                LongDescription="Display banner in italic", 
+                ValuePresence=OptionAttributeValuePresence.None,
+                IsOptional=true)]
+    class Program:CommandLineBase
+    {
+        static void Main(string[] args)
+        {
+            // All work happens in the constructor; the instance itself is never used.
+            new Program(args);
+        }
+        public Program(string[] args)
+            :base(args)
+        {
+            // Parse failures are reported through ParseErrors, not thrown, because the attribute
+            // sets ThrowParsingExceptions=false, so help is shown instead of an exception.
+            if(!ParseErrors)
+            {
+                string bannerChar = "";
+                // A "-c" with no value still counts as present, so bannerChar takes whatever Value
+                // holds then; "#" is used only when "-c" is absent.
+                if(Options["c"].IsPresent)
+                    bannerChar = Options["c"].Value;
+                else
+                    bannerChar = "#";
+                Console.Write(Banner.CreateBanner(Options["BannerText"].Value, bannerChar, "  ", " ",Options["i"].IsPresent));
+            }
+            else
+            {
+                ShowHelp();
+            }
+        }
+    }
+
+}
