@@ -30,9 +30,8 @@ namespace banner
             if(!ParseErrors)
             {
                 string bannerChar = "";
-                // A "-c" with no value still counts as present, so bannerChar takes whatever Value
-                // holds then; "#" is used only when "-c" is absent.
-                if(Options["c"].IsPresent)
+                // "#" is used when "-c" is absent or has no value.
+                if(Options["c"].Value != null)
                     bannerChar = Options["c"].Value;
                 else
                     bannerChar = "#";
