@@ -38,7 +38,7 @@ public class CommandLineBase
         {
             bool named = args[i].Length > 1 && application.OptionPrefixes.Contains(args[i][0]);
             OptionAttribute option = named ? Options.GetValueOrDefault(args[i][1..]) : Options.Values.FirstOrDefault(o => o.IsAnonymous && !o.IsPresent);
-            ParseErrors = option == null || named && (option.IsAnonymous || application.HelpOptions.Contains(option.Name));
+            ParseErrors = option == null || named && option.IsAnonymous;
             if(ParseErrors)
                 break;
             option.IsPresent = true;
